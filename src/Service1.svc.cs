@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using System.Data.SqlClient;
+
+namespace wsqlcon
+{
+    public class Service1 : IService
+    {
+        /// <summary>
+        /// One connection is shared by every call on this instance; each method opens it and closes
+        /// it again, so a call never starts while another still holds it open.
+        /// </summary>
+        SqlConnection con = new SqlConnection(@"Data Source=dbserver.example\SQLEXPRESS;Initial Catalog=datagr;Integrated Security=True");
+
+        public List<string> getids()
+        {
+            List<string> getdata = new List<string>();
+            con.Open();
+            using (SqlCommand cmd = new SqlCommand("SELECT * FROM wcff", con))
+            using (SqlDataReader reader = cmd.ExecuteReader())
+                while(reader.Read())
+                getdata.Add(reader[0].ToString());
+            con.Close();
+            return getdata;
+
+        }
+        public List<string> getusers()
+        {
+            List<string> getdata = new List<string>();
+            con.Open();
+            using (SqlCommand cmd = new SqlCommand("SELECT * FROM wcff", con))
+            using (SqlDataReader reader = cmd.ExecuteReader())
+                while (reader.Read())
+                    getdata.Add(reader[1].ToString());
+            con.Close();
+            return getdata;
+
+        }
+        public int opi(usersinfo insert)
+        {
+            con.Open();
+            SqlCommand cmd = new SqlCommand("INSERT INTO wcff (id,name) VALUES (@id,@name)", con);
+            cmd.Parameters.AddWithValue("@id", insert.id);
+            cmd.Parameters.AddWithValue("@name", insert.name);
+            // Returns 1 when the row is added.
+            int i = cmd.ExecuteNonQuery();
+            con.Close();
+            return i;
+        }
+        public int opu(usersinfo update)
+        {
+            con.Open();
+            SqlCommand cmd = new SqlCommand("UPDATE wcff SET name = @name  WHERE id = @id", con);
+            cmd.Parameters.AddWithValue("@id", update.id);
+            cmd.Parameters.AddWithValue("@name", update.name);
+            // Returns 0 when no row has this id, 1 when exactly one row does.
+            int i = cmd.ExecuteNonQuery();
+            con.Close();
+            return i;
+
+        }
+        public int opd(usersinfo id)
+        {
+            con.Open();
+            SqlCommand cmd = new SqlCommand("DELETE FROM wcff WHERE id = @id", con);
+            cmd.Parameters.AddWithValue("@id", id.id);
+            // Returns 0 when the id is absent; only the id of the passed object is used.
+            int i = cmd.ExecuteNonQuery();
+            con.Close();
+            return i;
+        }
+      
+    }
+}
