@@ -1,0 +1,21 @@
+using System;
+using System.ServiceModel;
+
+namespace wsqlcon
+{
+    /// <summary>
+    /// Does the part of the IIS host: serves Service1 over basicHttpBinding at its .svc address.
+    /// </summary>
+    class Program
+    {
+        static void Main()
+        {
+            ServiceHost host = new ServiceHost(typeof(Service1), new Uri("http://localhost:8080/Service1.svc"));
+            host.AddServiceEndpoint(typeof(IService), new BasicHttpBinding(), "");
+            host.Open();
+            Console.WriteLine("Listening at " + host.BaseAddresses[0] + "; press Enter to stop.");
+            Console.ReadLine();
+            host.Close();
+        }
+    }
+}

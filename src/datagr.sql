@@ -1,0 +1,1 @@
+CREATE TABLE wcff (id int, name nvarchar(50));
