@@ -3,9 +3,7 @@ using System.ServiceModel;
 
 namespace wsqlcon
 {
-    /// <summary>
-    /// Does the part of the IIS host: serves Service1 over basicHttpBinding at its .svc address.
-    /// </summary>
+    // Stand-in for the IIS host: serves Service1 over basicHttpBinding.
     class Program
     {
         static void Main()

@@ -1,1 +1,1 @@
-CREATE TABLE wcff (id int, name nvarchar(50));
+CREATE TABLE wcff (id int PRIMARY KEY, name nvarchar(50));

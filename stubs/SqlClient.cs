@@ -1,6 +1,5 @@
-// Stand-in for SQL Server's client: hands the service's own SQL on to SQLite (Mono.Data.Sqlite), in the
-// file named after the Initial Catalog, made from the schema of that name when it doesn't exist yet.
-// Data Source and sign-in are not contacted.
+// Stand-in for SQL Server's client: runs the service's SQL on SQLite, in the file named after the
+// Initial Catalog, made from its schema when missing.
 using System;
 using System.Data.Common;
 using System.IO;

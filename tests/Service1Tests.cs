@@ -7,7 +7,7 @@ namespace wsqlcon
     {
         Service1 service = new Service1();
 
-        // A fresh datagr catalog of the stand-in, holding rows 1 Ann and 2 Bob.
+        // A fresh datagr.db holding rows 1 Ann and 2 Bob.
         public Service1Tests()
         {
             File.Delete("datagr.db");
@@ -19,6 +19,7 @@ namespace wsqlcon
         public void opi_adds_a_row()
         {
             Assert.Equal(1, service.opi(new usersinfo { id = 3, name = "Cy" }));
+            Assert.ThrowsAny<System.Exception>(() => service.opi(new usersinfo { id = 1 }));
             Assert.Equal(new[] { "1", "2", "3" }, service.getids());
         }
 
