@@ -57,8 +57,7 @@ namespace wsqlcon
             cmd.Parameters.AddWithValue("@id", insert.id);
             cmd.Parameters.AddWithValue("@name", (object)insert.name ?? DBNull.Value);
             // Returns 1 when the row is added.
-            int i = cmd.ExecuteNonQuery();
-            return i;
+            return cmd.ExecuteNonQuery();
             }
             finally
             {
@@ -74,8 +73,7 @@ namespace wsqlcon
             cmd.Parameters.AddWithValue("@id", update.id);
             cmd.Parameters.AddWithValue("@name", (object)update.name ?? DBNull.Value);
             // Returns 0 when no row has this id, 1 when exactly one row does.
-            int i = cmd.ExecuteNonQuery();
-            return i;
+            return cmd.ExecuteNonQuery();
             }
             finally
             {
@@ -91,8 +89,7 @@ namespace wsqlcon
             SqlCommand cmd = new SqlCommand("DELETE FROM wcff WHERE id = @id", con);
             cmd.Parameters.AddWithValue("@id", id.id);
             // Returns 0 when the id is absent; only the id of the passed object is used.
-            int i = cmd.ExecuteNonQuery();
-            return i;
+            return cmd.ExecuteNonQuery();
             }
             finally
             {
